@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace TreeView.AutoScroll.WPF
+{
+    public partial class App : Application
+    {
+    }
+}
