@@ -2,7 +2,9 @@
 // registry here serves: only the members this program uses.
 using System;
 using System.Windows;
+using System.Windows.Input;
 using System.Windows.Markup;
+using Telerik.Windows.Controls.DragDrop;
 
 [assembly: XmlnsDefinition("http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Controls")]
 
@@ -10,6 +12,16 @@ namespace Telerik.Windows.Controls
 {
     public class RadTreeView : System.Windows.Controls.TreeView
     {
+        // A move with the left button down drags: DropQuery is raised on the element under the
+        // mouse, so that it bubbles up to the tree's ScrollViewer, with a window-relative point.
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (e.LeftButton == MouseButtonState.Pressed)
+            {
+                ((IInputElement)e.OriginalSource).RaiseEvent(new DragDropQueryEventArgs(e.GetPosition(Window.GetWindow(this))));
+            }
+        }
     }
 }
 
