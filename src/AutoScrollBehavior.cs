@@ -9,13 +9,21 @@ namespace TreeView.AutoScroll
 {
     public class AutoScrollBehavior : Behavior<RadTreeView>
     {
+        private static bool isClassHandlerRegistered;
+
         protected override void OnAttached()
         {
             base.OnAttached();
 
             // Registered on the ScrollViewer class with handledEventsToo, so every ScrollViewer
-            // scrolls during a drag, not just the attached tree.
-            EventManager.RegisterClassHandler(typeof(ScrollViewer), RadDragAndDropManager.DropQueryEvent, new EventHandler<DragDropQueryEventArgs>(OnTreeViewScrollViewerDropQuery), true);
+            // scrolls during a drag, not just the attached tree. A class handler stays for the
+            // life of the process, so it is registered on the first attach only: each further
+            // one would scroll once more per drag query.
+            if (!isClassHandlerRegistered)
+            {
+                EventManager.RegisterClassHandler(typeof(ScrollViewer), RadDragAndDropManager.DropQueryEvent, new EventHandler<DragDropQueryEventArgs>(OnTreeViewScrollViewerDropQuery), true);
+                isClassHandlerRegistered = true;
+            }
         }
 
         private static void OnTreeViewScrollViewerDropQuery(object sender, DragDropQueryEventArgs e)
